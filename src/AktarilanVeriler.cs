@@ -349,7 +349,7 @@ namespace PelvoRia
             }
             // Trim removes only the outer whitespace; spaces inside a level code stay in the
             // result.
-            return deger.Trim().ToString();
+            return deger.Trim();
         }
     }
 }

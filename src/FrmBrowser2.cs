@@ -116,7 +116,7 @@ namespace PelvoRia
             try
             {
                 // tasinir kod struğu...ext-comp-1049
-                WB2.Document.GetElementById("ext-comp-1049").InnerText = tasinirkod.ToString();
+                WB2.Document.GetElementById("ext-comp-1049").InnerText = tasinirkod;
                 WB2.Document.GetElementById("ext-gen190").InvokeMember("click");
             }
             catch { }
@@ -165,7 +165,7 @@ namespace PelvoRia
                     // This is a substring test, so a found code that contains the searched one
                     // counts as a hit. For example, searching "150" matches "150.01". If no cell
                     // matched above, BulunanTasinirKod keeps its value from the previous call.
-                    if (FrmMain.AVeri.BulunanTasinirKod.IndexOf(tasinirkod.ToString()) > -1)
+                    if (FrmMain.AVeri.BulunanTasinirKod.IndexOf(tasinirkod) > -1)
                     { FrmMain.gd.KayitBulundu = true; }
                     else { FrmMain.gd.KayitBulundu = false; }
                 }
@@ -185,7 +185,7 @@ namespace PelvoRia
             try
             {
                 // tasinir kod struğu...ext-comp-1049
-                WB2.Document.GetElementById("ext-comp-1049").InnerText = FrmMain.AVeri.OrjinalTasinirKod.ToString();
+                WB2.Document.GetElementById("ext-comp-1049").InnerText = FrmMain.AVeri.OrjinalTasinirKod;
                 WB2.Document.GetElementById("ext-gen190").InvokeMember("click");
             }
             catch { }
@@ -290,7 +290,7 @@ namespace PelvoRia
             FrmMain.gd.KayitBittimi = true;
             try
             {
-                WB2.Document.GetElementById("ext-comp-1049").InnerText = FrmMain.AVeri.OrjinalTasinirKod.ToString();
+                WB2.Document.GetElementById("ext-comp-1049").InnerText = FrmMain.AVeri.OrjinalTasinirKod;
                 WB2.Document.GetElementById("ext-gen190").InvokeMember("click");
             }
             catch { }
@@ -343,7 +343,7 @@ namespace PelvoRia
                         DoMouseClick();
                         Application.DoEvents();
                         // Birim biliglerini gir...
-                        SendKeys.Send(FrmMain.AVeri.OlcuBirim.Trim().ToString());
+                        SendKeys.Send(FrmMain.AVeri.OlcuBirim.Trim());
                         Thread.Sleep(100);
                         Application.DoEvents();
                         Thread.Sleep(500);
@@ -383,7 +383,7 @@ namespace PelvoRia
                         Application.DoEvents();
                         // Fiyat biliglerini gir...
                         FrmMain.AVeri.KdvliBirimFiyat = FrmMain.AVeri.KdvliBirimFiyat.Replace(",", ".");
-                        SendKeys.Send(FrmMain.AVeri.KdvliBirimFiyat.ToString());
+                        SendKeys.Send(FrmMain.AVeri.KdvliBirimFiyat);
                         Thread.Sleep(100);
                         Application.DoEvents();
                         // Tik basma...
@@ -400,7 +400,7 @@ namespace PelvoRia
                         DoMouseClick();
                         Thread.Sleep(500);
                         Application.DoEvents();
-                        SendKeys.Send(FrmMain.AVeri.AmbarAd.Trim().ToString());
+                        SendKeys.Send(FrmMain.AVeri.AmbarAd.Trim());
                         Thread.Sleep(100);
                         Application.DoEvents();
                         // Ambar biliglerini gir...
@@ -468,7 +468,7 @@ namespace PelvoRia
             FrmMain.gd.KayitBittimi = true;
             try
             {
-                WB2.Document.GetElementById("ext-comp-1049").InnerText = FrmMain.AVeri.OrjinalTasinirKod.ToString();
+                WB2.Document.GetElementById("ext-comp-1049").InnerText = FrmMain.AVeri.OrjinalTasinirKod;
                 WB2.Document.GetElementById("ext-gen190").InvokeMember("click");
             }
             catch { }
@@ -521,7 +521,7 @@ namespace PelvoRia
                         DoMouseClick();
                         Application.DoEvents();
                         // Birim biliglerini gir...
-                        SendKeys.Send(FrmMain.AVeri.OlcuBirim.Trim().ToString());
+                        SendKeys.Send(FrmMain.AVeri.OlcuBirim.Trim());
                         Thread.Sleep(100);
                         Application.DoEvents();
                         Thread.Sleep(500);
@@ -561,7 +561,7 @@ namespace PelvoRia
                         Application.DoEvents();
                         // Fiyat biliglerini gir...
                         FrmMain.AVeri.KdvliBirimFiyat = FrmMain.AVeri.KdvliBirimFiyat.Replace(",", ".");
-                        SendKeys.Send(FrmMain.AVeri.KdvliBirimFiyat.ToString());
+                        SendKeys.Send(FrmMain.AVeri.KdvliBirimFiyat);
                         Thread.Sleep(100);
                         Application.DoEvents();
                         Thread.Sleep(500);
@@ -577,7 +577,7 @@ namespace PelvoRia
                         DoMouseClick();
                         Thread.Sleep(500);
                         Application.DoEvents();
-                        SendKeys.Send(FrmMain.AVeri.AmbarAd.Trim().ToString());
+                        SendKeys.Send(FrmMain.AVeri.AmbarAd.Trim());
                         Thread.Sleep(100);
                         Application.DoEvents();
                         Thread.Sleep(200);
