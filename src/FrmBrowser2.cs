@@ -23,16 +23,12 @@ namespace PelvoRia
         public FrmBrowser2()
         {
             InitializeComponent();
-            Point p = new Point();
-            p.X = 1080;
-            p.Y = 630;
             // The fixed 1080x630 size and the 0,0 location set below replace the ClientSize from
             // InitializeComponent. All click targets are form Left/Top plus fixed offsets, so
             // moving or resizing the window sends the clicks to other controls.
-            this.Size = new Size(p);
+            this.Size = new Size(1080, 630);
             StartPosition = FormStartPosition.Manual;
-            Point l = new Point(0, 0);
-            Location = l;
+            Location = new Point(0, 0);
         }
 
         private void FrmBrowser2_Load(object sender, EventArgs e)
@@ -134,31 +130,26 @@ namespace PelvoRia
             try
             {
                 // Kayıt bulunamadı yazı sı..
-                int a = WB2.Document.Body.InnerText.IndexOf("Kayıt Bulunamadı. ");
                 // The not-found text is matched with its trailing space. Any change in the page
                 // wording makes every search look like a hit.
-                if (a == -1)
+                if (WB2.Document.Body.InnerText.IndexOf("Kayıt Bulunamadı. ") == -1)
                 {
                     HtmlElementCollection elements = WB2.Document.GetElementsByTagName("div");
-                    String clsName;
-                    foreach (HtmlElement ame in elements)
+                    foreach (HtmlElement eleman in elements)
                     {
-                        clsName = ame.GetAttribute("className");
                         // The class string must match exactly, and the first match is the first
                         // grid row. A cell with one extra class is never picked.
-                        if (clsName.Equals("x-grid3-cell-inner x-grid3-col-5"))
+                        if (eleman.GetAttribute("className").Equals("x-grid3-cell-inner x-grid3-col-5"))
                         {
-                            FrmMain.AVeri.BulunanMalzemeAd = ame.InnerText.ToString();
+                            FrmMain.AVeri.BulunanMalzemeAd = eleman.InnerText.ToString();
                             break;
                         }
                     }
-                    String clsName2;
-                    foreach (HtmlElement ame2 in elements)
+                    foreach (HtmlElement eleman in elements)
                     {
-                        clsName2 = ame2.GetAttribute("className");
-                        if (clsName2.Equals("x-grid3-cell-inner x-grid3-col-4")) // x-grid3-cell-inner x-grid3-col-4
+                        if (eleman.GetAttribute("className").Equals("x-grid3-cell-inner x-grid3-col-4"))
                         {
-                            FrmMain.AVeri.BulunanTasinirKod = ame2.InnerText.ToString();
+                            FrmMain.AVeri.BulunanTasinirKod = eleman.InnerText.ToString();
                             break;
                         }
                     }
@@ -199,8 +190,7 @@ namespace PelvoRia
             catch { }
             try
             {
-                int a = WB2.Document.Body.InnerText.IndexOf("Kayıt Bulunamadı. ");
-                if (a == -1)
+                if (WB2.Document.Body.InnerText.IndexOf("Kayıt Bulunamadı. ") == -1)
                 {
                     FrmMain.gd.KayitBulundu = true;
                     // Tik basma...
@@ -307,8 +297,7 @@ namespace PelvoRia
             // Envanter girişi...
             try
             {
-                int a = WB2.Document.Body.InnerText.IndexOf("Kayıt Bulunamadı. ");
-                if (a == -1)
+                if (WB2.Document.Body.InnerText.IndexOf("Kayıt Bulunamadı. ") == -1)
                 {
                     // A focused "Tamam" button means a confirmation dialog is still open, so no
                     // entry is made and the run is marked unfinished.
@@ -486,8 +475,7 @@ namespace PelvoRia
             // Envanter girişi...
             try
             {
-                int a = WB2.Document.Body.InnerText.IndexOf("Kayıt Bulunamadı. ");
-                if (a == -1)
+                if (WB2.Document.Body.InnerText.IndexOf("Kayıt Bulunamadı. ") == -1)
                 {
                     if (WB2.Document.ActiveElement.InnerText != "Tamam")
                     {

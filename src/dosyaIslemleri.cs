@@ -14,8 +14,7 @@ namespace PelvoRia
         /// </summary>
         public static String dosyaOlustur(String dosyaYolu, String dosyaAdi)
         {
-            String dosyaTamYolu = "";
-            dosyaTamYolu = Path.Combine(dosyaYolu,dosyaAdi);
+            String dosyaTamYolu = Path.Combine(dosyaYolu,dosyaAdi);
             if (!File.Exists(dosyaTamYolu))
             {
                 // Close releases the handle from File.Create at once, so later writers can open
