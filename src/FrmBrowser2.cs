@@ -14,7 +14,7 @@ namespace PelvoRia
     /// </summary>
     public class FrmBrowser2 : Form
     {
-        private bool sayfaYuklendi2;
+        private bool sayfaYuklendi;
         private System.ComponentModel.IContainer components = null;
         public System.Windows.Forms.WebBrowser WB2;
         private Label label2;
@@ -33,7 +33,7 @@ namespace PelvoRia
 
         private void FrmBrowser2_Load(object sender, EventArgs e)
         {
-            WB2.DocumentCompleted += new System.Windows.Forms.WebBrowserDocumentCompletedEventHandler(browserim2_DocumentCompleted);
+            WB2.DocumentCompleted += new System.Windows.Forms.WebBrowserDocumentCompletedEventHandler(WB2_DocumentCompleted);
             try
             {
                 // The address has no scheme, so WebBrowser resolves it itself. A failure is only
@@ -41,7 +41,7 @@ namespace PelvoRia
                 WB2.Navigate("www.kbs.gov.tr/TMYS/tmys/editGirisTmpTIFDetayExt.htm?e=0&a=2&islemId=27");
                 // This blocks the Load handler until DocumentCompleted fires, so the form is not
                 // fully shown before the first page arrives.
-                bekle2();
+                sonrakiSayfayiBekle();
             }
             catch
             {
@@ -67,11 +67,11 @@ namespace PelvoRia
             }
         }
 
-        private void browserim2_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
+        private void WB2_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
             // Frames raise DocumentCompleted too, so this flag can turn true before the top page
             // has finished.
-            this.sayfaYuklendi2 = true;
+            this.sayfaYuklendi = true;
             // Clearing SistemAcik here ends the "Lütfen Bekleyiniz..." wait in KayıtAra and
             // EnvanterAktar as soon as any document completes.
             FrmMain.gd.SistemAcik = false;
@@ -81,18 +81,18 @@ namespace PelvoRia
         {
             // This does not reset the flag, so it returns at once if a document has already
             // completed since the last reset.
-            while (sayfaYuklendi2 == false)
+            while (sayfaYuklendi == false)
             {
                 Application.DoEvents();
             }
         }
 
-        private void bekle2()
+        private void sonrakiSayfayiBekle()
         {
             // The flag is reset before waiting so that an earlier completion cannot end this wait
             // immediately.
-            sayfaYuklendi2 = false;
-            while (this.sayfaYuklendi2 == false)
+            sayfaYuklendi = false;
+            while (this.sayfaYuklendi == false)
             {
                 Application.DoEvents();
             }
