@@ -1,6 +1,7 @@
 using HtmlAgilityPack;
 using System;
 using System.Drawing;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -98,6 +99,12 @@ namespace PelvoRia
             }
         }
 
+        private static string duzMetin(string metin)
+        {
+            // SendKeys reads + ^ % ~ ( ) { } [ ] as key codes, so each is sent in braces as itself.
+            return Regex.Replace(metin, @"[+^%~(){}\[\]]", "{$0}");
+        }
+
         public static void DoMouseClick() // Helper method to simulate mouse click in calling method
         {
             // This sends a press and a release at the current cursor position. The callers call it
@@ -153,10 +160,9 @@ namespace PelvoRia
                             break;
                         }
                     }
-                    // This is a substring test, so a found code that contains the searched one
-                    // counts as a hit. For example, searching "150" matches "150.01". If no cell
-                    // matched above, BulunanTasinirKod keeps its value from the previous call.
-                    if (FrmMain.AVeri.BulunanTasinirKod.IndexOf(tasinirkod) > -1)
+                    // Only the searched code itself counts as a hit; "150.01.02" found for
+                    // "150.01" does not, nor does a record with no code cell found.
+                    if (FrmMain.AVeri.BulunanTasinirKod == tasinirkod)
                     { FrmMain.gd.KayitBulundu = true; }
                     else { FrmMain.gd.KayitBulundu = false; }
                 }
@@ -165,7 +171,7 @@ namespace PelvoRia
                     FrmMain.gd.KayitBulundu = false;
                 }
             }
-            catch { }
+            catch { FrmMain.gd.KayitBulundu = false; }
         }
         /// <summary>
         /// Searches by OrjinalTasinirKod. If the row exists, it selects it, raises a minimum
@@ -275,8 +281,7 @@ namespace PelvoRia
         /// </summary>
         public void EnvanterAktar() // Aranan taşınır için Envanter girişinin yapılması. (fazla bilgi alamadım bu işlem uzundur.)
         {
-            // This starts as true. Only the branches below set it to false, so an exception thrown
-            // before them leaves it true.
+            // This starts as true. The branches below, and a step that fails, set it to false.
             FrmMain.gd.KayitBittimi = true;
             try
             {
@@ -332,7 +337,7 @@ namespace PelvoRia
                         DoMouseClick();
                         Application.DoEvents();
                         // Birim biliglerini gir...
-                        SendKeys.Send(FrmMain.AVeri.OlcuBirim.Trim());
+                        SendKeys.Send(duzMetin(FrmMain.AVeri.OlcuBirim.Trim()));
                         Thread.Sleep(100);
                         Application.DoEvents();
                         Thread.Sleep(500);
@@ -389,7 +394,7 @@ namespace PelvoRia
                         DoMouseClick();
                         Thread.Sleep(500);
                         Application.DoEvents();
-                        SendKeys.Send(FrmMain.AVeri.AmbarAd.Trim());
+                        SendKeys.Send(duzMetin(FrmMain.AVeri.AmbarAd.Trim()));
                         Thread.Sleep(100);
                         Application.DoEvents();
                         // Ambar biliglerini gir...
@@ -445,7 +450,7 @@ namespace PelvoRia
                     FrmMain.gd.KayitBulundu = false;
                 }
             }
-            catch { }
+            catch { FrmMain.gd.KayitBittimi = false; }
         }
         /// <summary>
         /// Same sequence as EnvanterAktar, but it also writes the entry date, and every click
@@ -509,7 +514,7 @@ namespace PelvoRia
                         DoMouseClick();
                         Application.DoEvents();
                         // Birim biliglerini gir...
-                        SendKeys.Send(FrmMain.AVeri.OlcuBirim.Trim());
+                        SendKeys.Send(duzMetin(FrmMain.AVeri.OlcuBirim.Trim()));
                         Thread.Sleep(100);
                         Application.DoEvents();
                         Thread.Sleep(500);
@@ -565,7 +570,7 @@ namespace PelvoRia
                         DoMouseClick();
                         Thread.Sleep(500);
                         Application.DoEvents();
-                        SendKeys.Send(FrmMain.AVeri.AmbarAd.Trim());
+                        SendKeys.Send(duzMetin(FrmMain.AVeri.AmbarAd.Trim()));
                         Thread.Sleep(100);
                         Application.DoEvents();
                         Thread.Sleep(200);
@@ -621,7 +626,7 @@ namespace PelvoRia
                     FrmMain.gd.KayitBulundu = false;
                 }
             }
-            catch { }
+            catch { FrmMain.gd.KayitBittimi = false; }
         }
         /// <summary>
         /// Verilen ID'ye sahip elemanın tarayıcının görünen alanı içinde olup olmadığını denetler.

@@ -58,6 +58,22 @@ namespace PelvoRia.Tests
                 Assert.Equal(new Point(0, 0), form.Location);
             }
         }
+
+        [Fact]
+        public void HataVerenAdimBasariSayilmaz()
+        {
+            using (FrmBrowser2 form = new FrmBrowser2())
+            {
+                // No page is loaded, so every step fails on the missing document.
+                FrmMain.gd.KayitBulundu = true;
+                form.KayıtAra("150.01");
+                Assert.False(FrmMain.gd.KayitBulundu);
+                form.EnvanterAktar();
+                Assert.False(FrmMain.gd.KayitBittimi);
+                form.EnvanterAktar2();
+                Assert.False(FrmMain.gd.KayitBittimi);
+            }
+        }
     }
 
     public class FrmMainTestleri
