@@ -137,8 +137,7 @@ namespace PelvoRia
             try
             {
                 // Kayıt bulunamadı yazı sı..
-                // The not-found text is matched with its trailing space. Any change in the page
-                // wording makes every search look like a hit.
+                // The not-found text is matched with its trailing space.
                 if (WB2.Document.Body.InnerText.IndexOf("Kayıt Bulunamadı. ") == -1)
                 {
                     HtmlElementCollection elements = WB2.Document.GetElementsByTagName("div");
